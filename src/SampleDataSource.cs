@@ -61,4 +61,15 @@ namespace Expression.Blend.SampleData.SampleDataSource
     public class ItemCollection : ObservableCollection<Item>
     { 
     }
+
+    public class Item
+    {
+        private string _Name;
+
+        public string Name
+        {
+            get { return this._Name; }
+            set { this._Name = value; }
+        }
+    }
 }
