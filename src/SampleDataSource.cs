@@ -24,9 +24,10 @@ namespace Expression.Blend.SampleData.SampleDataSource
 
 		protected virtual void OnPropertyChanged(string propertyName)
 		{
-			if (_propertyChanged != null)
+			PropertyChangedEventHandler handler = _propertyChanged;
+			if (handler != null)
 			{
-				_propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+				handler(this, new PropertyChangedEventArgs(propertyName));
 			}
 		}
 
@@ -44,8 +45,9 @@ namespace Expression.Blend.SampleData.SampleDataSource
                 // Loading is skipped when the resource stream is absent, and any exception is
                 // swallowed, so construction always succeeds and Collection stays an empty list
                 // instead of failing.
-                if (System.Windows.Application.GetResourceStream(resourceUri) != null)
-                    System.Windows.Application.LoadComponent(this, resourceUri);
+                using (System.IO.Stream resourceStream = System.Windows.Application.GetResourceStream(resourceUri)?.Stream)
+                    if (resourceStream != null)
+                        System.Windows.Application.LoadComponent(this, resourceUri);
             }
             catch (Exception)
             {
